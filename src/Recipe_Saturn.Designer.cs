@@ -148,6 +148,7 @@ namespace IxsaLix
         private System.Windows.Forms.Label lblEngineer;
         private System.Windows.Forms.Label lblHours;
         private System.Windows.Forms.ToolStripMenuItem mnuHelp;
+        private System.Windows.Forms.ToolStripMenuItem disinfectionToolStripMenuItem;
         private System.Windows.Forms.Label lblValveType;
 
         /// <summary>
@@ -278,6 +279,7 @@ namespace IxsaLix
             this.mnuFileSave = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuExit = new System.Windows.Forms.ToolStripMenuItem();
+            this.disinfectionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuAbout = new System.Windows.Forms.ToolStripMenuItem();
@@ -902,6 +904,7 @@ namespace IxsaLix
             0,
             0,
             0});
+            this.nmrOutlet1Default.ValueChanged += new System.EventHandler(this.nmrOutlet1Default_ValueChanged);
             // 
             // nmrOutlet1Max
             // 
@@ -1116,6 +1119,7 @@ namespace IxsaLix
             // 
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileMenu,
+            this.disinfectionToolStripMenuItem,
             this.helpToolStripMenuItem});
             resources.ApplyResources(this.menuStrip, "menuStrip");
             this.menuStrip.Name = "menuStrip";
@@ -1152,6 +1156,12 @@ namespace IxsaLix
             this.mnuExit.Name = "mnuExit";
             resources.ApplyResources(this.mnuExit, "mnuExit");
             this.mnuExit.Click += new System.EventHandler(this.mnuExit_Click);
+            // 
+            // disinfectionToolStripMenuItem
+            // 
+            this.disinfectionToolStripMenuItem.Name = "disinfectionToolStripMenuItem";
+            resources.ApplyResources(this.disinfectionToolStripMenuItem, "disinfectionToolStripMenuItem");
+            this.disinfectionToolStripMenuItem.Click += new System.EventHandler(this.disinfectionToolStripMenuItem_Click);
             // 
             // helpToolStripMenuItem
             // 

@@ -466,15 +466,13 @@ namespace IxsaLix
                 }
                 waitTime = (bathData[6] << 8) + bathData[7];
                 hours = Utility.tempConvertFCSaturn(waitTime, tempScale);
-                // The lower bound is taken from the outlet 1 control, not outlet 2. Both were
-                // reset to 30 just above, so the same floor applies.
-                if (hours <= nmrOutlet2Default.Maximum && hours >= nmrOutlet1Default.Minimum)
+                if (hours <= nmrOutlet2Default.Maximum && hours >= nmrOutlet2Default.Minimum)
                 {
                     nmrOutlet2Default.Value = hours;
                 }
                 else
                 {
-                    nmrOutlet2Default.Value = nmrOutlet1Default.Minimum;
+                    nmrOutlet2Default.Value = nmrOutlet2Default.Minimum;
                 }
 
             }
@@ -897,10 +895,9 @@ namespace IxsaLix
                         writeData[2] = 0x0A;
                         writeData[3] = 0x01;
 
-                        // The flags come from the outlet 1 check boxes, not the valve check boxes.
-                        if (chkDutyFlush.Checked)
+                        if (chkValveDutyFlush.Checked)
                         { writeData[3] += 0x20; }
-                        if (chkDisinfect.Checked)
+                        if (chkValveDisinfect.Checked)
                         { writeData[3] += 0x40; }
 
                         writeData[4] = valveData[1];
@@ -1135,8 +1132,13 @@ namespace IxsaLix
                         writeData[5] = (byte)(tempFlow >> 8);
 
                         Array.Copy(writeData, 3, interfaceData, 0, 4);
-                        // The send result is not checked, and "OK" is shown whatever happens.
-                        comms.sendData(writeData);
+                        if (!comms.sendData(writeData))
+                        {
+                            txtStatus.Text = LocRM.GetString("strFail");
+                            allSent = false;
+                            Cursor.Current = Cursors.Default;
+                            return;
+                        }
                         txtStatus.Text = "OK";
 
                         dirtyDataFlow = false;
@@ -1240,11 +1242,10 @@ namespace IxsaLix
 
             writeData[0] = 1;
 
-            // Flags are only set here, never cleared, so an unticked box leaves the old bit in
-            // valveData.
-            if (chkDutyFlush.Checked)
+            valveData[0] &= 0x9F;
+            if (chkValveDutyFlush.Checked)
             { valveData[0] |= 0x20; }
-            if (chkDisinfect.Checked)
+            if (chkValveDisinfect.Checked)
             { valveData[0] |= 0x40; }
 
             Array.Copy(Utility.formatInt(((nmrWaitDays.Value * 24) + nmrWaitHours.Value) * 60), 0, valveData, 2, 2);
@@ -1317,6 +1318,8 @@ namespace IxsaLix
 
             // Now Disinfection 
             disinfectionConfig[0] = (byte)cboType.SelectedIndex;
+            if (chkFlow.Checked)
+            { disinfectionConfig[0] |= 0x80; }
             disinfectionConfig[2] = (byte)nmrLowerTemp.Value;
             disinfectionConfig[3] = (byte)nmrUpperTemp.Value;
             disinfectionConfig[4] = (byte)nmrMaxTime.Value;
@@ -2254,7 +2257,7 @@ namespace IxsaLix
 
         private void mnuAbout_Click(object sender, EventArgs e)
         {
-
+            MessageBox.Show(Application.ProductName + " " + Application.ProductVersion, "About");
         }
 
 
@@ -2332,6 +2335,11 @@ namespace IxsaLix
         private void nmrOutlet2Default_ValueChanged(object sender, EventArgs e)
         {
             dirtyDataOutlet2 = true;
+        }
+
+        private void nmrOutlet1Default_ValueChanged(object sender, EventArgs e)
+        {
+            dirtyDataOutlet1 = true;
         }
 
         #endregion

@@ -1,0 +1,71 @@
+using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace IxsaLix.Tests
+{
+	/// <summary>
+	/// Runs the valve stand-in of stubs/ for one test on the port of the tests' App.config, with
+	/// the shipped image stubs/valve.hex or a changed copy of it.
+	/// </summary>
+	sealed class Valve : IDisposable
+	{
+		static readonly string dir = AppDomain.CurrentDomain.BaseDirectory;
+		static readonly int port = Convert.ToInt32(ConfigurationManager.AppSettings["ValvePort"]);
+		readonly string file = Path.GetTempFileName();
+		readonly Process process;
+
+		public static byte[] Image()
+		{
+			string hex = string.Concat(File.ReadAllText(Path.Combine(dir, "valve.hex")).Split((char[])null, StringSplitOptions.RemoveEmptyEntries));
+			byte[] image = new byte[hex.Length / 2];
+			for (int i = 0; i < image.Length; i++)
+			{
+				image[i] = Convert.ToByte(hex.Substring(2 * i, 2), 16);
+			}
+			return image;
+		}
+
+		public Valve() : this(Image())
+		{
+		}
+
+		public Valve(byte[] image)
+		{
+			File.WriteAllText(file, BitConverter.ToString(image).Replace("-", " "));
+			process = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "ValveStandIn.exe") + "\" " + port + " \"" + file + "\"") { UseShellExecute = false });
+			for (int i = 0; i < 200; i++)
+			{
+				try
+				{
+					using (new TcpClient("127.0.0.1", port))
+					{
+						return;
+					}
+				}
+				catch (SocketException)
+				{
+					Thread.Sleep(50);
+				}
+			}
+		}
+
+		/// <summary>
+		/// What the valve holds now, read as the program reads it.
+		/// </summary>
+		public byte[] Read()
+		{
+			return new Comms().fetchData(1, 0);
+		}
+
+		public void Dispose()
+		{
+			process.Kill();
+			process.WaitForExit();
+			File.Delete(file);
+		}
+	}
+}
