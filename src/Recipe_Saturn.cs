@@ -1406,7 +1406,11 @@ namespace IxsaLix
                 }
             }
 
-            Application.Exit();
+            // Application.Exit raises this event again for each open window.
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+            {
+                Application.Exit();
+            }
         }
 
         private void cboType_SelectedIndexChanged(object sender, System.EventArgs e)

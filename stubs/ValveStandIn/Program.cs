@@ -26,6 +26,9 @@ namespace ValveStandIn
 			image = ReadImage(args[1]);
 
 			TcpListener listener = new TcpListener(IPAddress.Loopback, int.Parse(args[0]));
+			// A stand-in started again at once takes the port back while the last one's closed
+			// connections linger.
+			listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
 			listener.Start();
 			while (true)
 			{

@@ -1,6 +1,10 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
+
+// The tests share one valve port and the windowing system, so they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace IxsaLix.Tests
 {
@@ -11,6 +15,33 @@ namespace IxsaLix.Tests
 	static class Ui
 	{
 		const BindingFlags ALL = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+		/// <summary>
+		/// The main window as an engineer with user ID 1234 opens it and presses Read.
+		/// </summary>
+		public static Recipe_Saturn Read()
+		{
+			Recipe_Saturn form = new Recipe_Saturn(1234, 0);
+			form.Show();
+			Click(form, "btnRead_Click");
+			return form;
+		}
+
+		/// <summary>
+		/// Read against this valve, which then stops.
+		/// </summary>
+		public static Recipe_Saturn Read(Valve valve)
+		{
+			using (valve)
+			{
+				return Read();
+			}
+		}
+
+		public static NumericUpDown Number(object form, string name)
+		{
+			return Get<NumericUpDown>(form, name);
+		}
 
 		public static T Get<T>(object form, string name)
 		{

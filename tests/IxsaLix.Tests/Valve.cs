@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 
@@ -14,7 +15,7 @@ namespace IxsaLix.Tests
 	sealed class Valve : IDisposable
 	{
 		static readonly string dir = AppDomain.CurrentDomain.BaseDirectory;
-		static readonly int port = Convert.ToInt32(ConfigurationManager.AppSettings["ValvePort"]);
+		public static readonly int port = Convert.ToInt32(ConfigurationManager.AppSettings["ValvePort"]);
 		readonly string file = Path.GetTempFileName();
 		readonly Process process;
 
@@ -66,6 +67,58 @@ namespace IxsaLix.Tests
 			process.Kill();
 			process.WaitForExit();
 			File.Delete(file);
+		}
+	}
+
+	/// <summary>
+	/// A valve that passes the checks before a write, answered from the shipped image, and then
+	/// refuses every record.
+	/// </summary>
+	sealed class RefusingValve : IDisposable
+	{
+		readonly TcpListener listener = new TcpListener(IPAddress.Loopback, Valve.port);
+
+		public RefusingValve()
+		{
+			byte[] image = Valve.Image();
+			listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+			listener.Start();
+			new Thread(delegate ()
+			{
+				try
+				{
+					while (true)
+					{
+						using (TcpClient client = listener.AcceptTcpClient())
+						{
+							NetworkStream stream = client.GetStream();
+							byte[] frame = new byte[40];
+							for (int got = 0; got < frame.Length; )
+							{
+								got += stream.Read(frame, got, frame.Length - got);
+							}
+							byte[] reply = { 0x15, 0 };
+							if (frame[1] == (byte)Commands.FETCH_VALVE_INFO || frame[1] == 11)
+							{
+								int from = (frame[1] == 11) ? 3 : 13 + 8;
+								reply = new byte[2 + ((frame[1] == 11) ? 10 : 2)];
+								reply[0] = 0x06;
+								reply[1] = (byte)(reply.Length - 2);
+								Array.Copy(image, from, reply, 2, reply.Length - 2);
+							}
+							stream.Write(reply, 0, reply.Length);
+						}
+					}
+				}
+				catch (SocketException)
+				{
+				}
+			}) { IsBackground = true }.Start();
+		}
+
+		public void Dispose()
+		{
+			listener.Stop();
 		}
 	}
 }
