@@ -2261,7 +2261,7 @@ namespace IxsaLix
 
         private void mnuAbout_Click(object sender, EventArgs e)
         {
-            MessageBox.Show(Application.ProductName + " " + Application.ProductVersion, "About");
+            MessageBox.Show(Application.ProductName + " " + typeof(Recipe_Saturn).Assembly.GetName().Version, "About");
         }
 
 

@@ -30,6 +30,15 @@ namespace IxsaLix.Tests
 			return image;
 		}
 
+		/// <summary>
+		/// The compact date at offset: years after 2000, day, month and minutes since midnight.
+		/// </summary>
+		public static DateTime Date(byte[] data, int offset)
+		{
+			int mins = ((data[offset + 2] & 0x0f) << 8) + data[offset + 3];
+			return new DateTime(data[offset] + 2000, data[offset + 2] >> 4, data[offset + 1], mins / 60, mins % 60, 0);
+		}
+
 		public Valve() : this(Image())
 		{
 		}

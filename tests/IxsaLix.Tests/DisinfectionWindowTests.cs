@@ -1,0 +1,88 @@
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+
+namespace IxsaLix.Tests
+{
+	public class DisinfectionWindowTests
+	{
+		static Disinfection Open(Valve valve)
+		{
+			valve.Read();
+			Disinfection window = new Disinfection(1234);
+			window.Show();
+			return window;
+		}
+
+		[Fact]
+		public void ArmTriggerLogAndClearOnASaturnValve()
+		{
+			using (Valve valve = new Valve())
+			using (Disinfection window = Open(valve))
+			{
+				Assert.Equal("Read log", Ui.Get<Button>(window, "btnLog").Text);
+				Ui.Click(window, "btnArm_Click");
+				Ui.Get<Timer>(window, "timer1").Enabled = false;
+				for (int i = 0; i < 3; i++)
+				{
+					Ui.Click(window, "timer1_Tick");
+				}
+				Assert.Equal(Color.Green, Ui.Get<TextBox>(window, "txtLight").BackColor);
+				Ui.Click(window, "btnTrigger_Click");
+				Ui.Get<Timer>(window, "timer1").Enabled = false;
+
+				int entries = 0;
+				Ui.Modal("DisinfectLog", delegate (Form log)
+				{
+					entries = Ui.Get<ListBox>(log, "lstLog").Items.Count;
+					log.Close();
+				}, () => Ui.Click(window, "btnLog_Click"));
+				Assert.Equal(1, entries);
+
+				Ui.Click(window, "btnClear_Click");
+				Assert.Equal(0, new Comms().fetchData(7, 73)[0]);
+			}
+		}
+
+		[Fact]
+		public void CoolDownAndAbortOnATitanValve()
+		{
+			byte[] image = Valve.Image();
+			image[2] = 2;
+			using (Valve valve = new Valve(image))
+			using (Disinfection window = Open(valve))
+			{
+				Assert.Equal("Cool down", Ui.Get<Button>(window, "btnLog").Text);
+				Assert.Equal("1234", Ui.Get<Label>(window, "lblDisinfector").Text);
+
+				Ui.Click(window, "btnLog_Click");
+				Assert.Equal("OK", Ui.Get<TextBox>(window, "txtSending").Text);
+				Ui.Get<TextBox>(window, "txtSending").Text = "";
+				Ui.Click(window, "btnClear_Click");
+				Assert.Equal("OK", Ui.Get<TextBox>(window, "txtSending").Text);
+			}
+		}
+
+		[Fact]
+		public void ArmIsRefusedWhenDisinfectionIsOff()
+		{
+			byte[] image = Valve.Image();
+			image[3] = 0x20;
+			using (Valve valve = new Valve(image))
+			using (Disinfection window = Open(valve))
+			{
+				Assert.Equal("Disinfection is not enabled on this valve.", Ui.Answer(DialogResult.OK, () => Ui.Click(window, "btnArm_Click")));
+			}
+		}
+
+		[Fact]
+		public void FileExitEndsTheProgram()
+		{
+			Disinfection window = new Disinfection(1234);
+			window.Show();
+			Ui.Click(window, "mnuExit_Click");
+			Application.DoEvents();
+			Assert.True(window.IsDisposed);
+		}
+	}
+}

@@ -1,0 +1,81 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace IxsaLix.Tests
+{
+	public class RecipeFileTests
+	{
+		readonly string path = Path.Combine(Path.GetTempPath(), "IxsaLix-test.rcp");
+
+		public RecipeFileTests()
+		{
+			// The save dialog asks before it overwrites a file.
+			File.Delete(path);
+		}
+
+		[Fact]
+		public void SaveWritesTheRecipeAndOpenBringsItBack()
+		{
+			using (Recipe_Saturn form = Ui.Read(new Valve()))
+			{
+				Ui.Number(form, "nmrOutlet1Max").Value = 47;
+				Ui.Get<CheckBox>(form, "chkFlow").Checked = true;
+				Ui.Get<CheckBox>(form, "chkValveDutyFlush").Checked = false;
+				Ui.File(path, "Save", () => Ui.Click(form, "mnuFileSave_Click"));
+
+				byte[] recipe = File.ReadAllBytes(path);
+				Assert.Equal(90, recipe.Length);
+				Assert.Equal(0x01, recipe[0]);
+				Assert.Equal(0x40, recipe[1] & 0x60);
+				Assert.Equal(470, (recipe[9 + 5] << 8) + recipe[9 + 6]);
+				Assert.Equal(0x80, recipe[38]);
+
+				Ui.Number(form, "nmrOutlet1Max").Value = 44;
+				Ui.Get<CheckBox>(form, "chkFlow").Checked = false;
+				Ui.Get<CheckBox>(form, "chkValveDutyFlush").Checked = true;
+				Ui.File(path, "Open", () => Ui.Click(form, "mnuFileOpen_Click"));
+
+				Assert.Equal(47m, Ui.Number(form, "nmrOutlet1Max").Value);
+				Assert.True(Ui.Get<CheckBox>(form, "chkFlow").Checked);
+				Assert.False(Ui.Get<CheckBox>(form, "chkValveDutyFlush").Checked);
+				Assert.Equal("Recipe - " + path, form.Text);
+			}
+		}
+
+		[Fact]
+		public void OpenKeepsOutlet2sDefaultWithinItsOwnLimits()
+		{
+			using (Recipe_Saturn form = Ui.Read(new Valve()))
+			{
+				Ui.File(path, "Save", () => Ui.Click(form, "mnuFileSave_Click"));
+				byte[] recipe = File.ReadAllBytes(path);
+				recipe[9 + 8] = 410 & 0xff;
+				recipe[9 + 7] = 410 >> 8;
+				recipe[21 + 4] = 350 >> 8;
+				recipe[21 + 5] = 350 & 0xff;
+				recipe[21 + 6] = 380 >> 8;
+				recipe[21 + 7] = 380 & 0xff;
+				File.WriteAllBytes(path, recipe);
+
+				Ui.File(path, "Open", () => Ui.Click(form, "mnuFileOpen_Click"));
+
+				Assert.Equal(41m, Ui.Number(form, "nmrOutlet1Min").Value);
+				Assert.Equal(38m, Ui.Number(form, "nmrOutlet2Default").Value);
+			}
+		}
+
+		[Fact]
+		public void OpenRefusesAFileWithoutTheMarker()
+		{
+			File.WriteAllBytes(path, new byte[90]);
+			using (Recipe_Saturn form = Ui.Read(new Valve()))
+			{
+				string message = Ui.Answer(DialogResult.OK, () => Ui.File(path, "Open", () => Ui.Click(form, "mnuFileOpen_Click")));
+
+				Assert.Equal("This File is not for IxsaLix!", message);
+				Assert.Equal(46m, Ui.Number(form, "nmrOutlet1Max").Value);
+			}
+		}
+	}
+}
