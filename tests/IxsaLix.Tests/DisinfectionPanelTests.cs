@@ -22,7 +22,7 @@ namespace IxsaLix.Tests
 		/// <summary>
 		/// Arms, waits for the green light, triggers and lets the disinfection run out.
 		/// </summary>
-		static void Disinfect(Form form)
+		internal static void Disinfect(Form form)
 		{
 			Ui.Click(form, "btnArm_Click");
 			Tick(form, 3);

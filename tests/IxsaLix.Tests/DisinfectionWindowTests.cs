@@ -1,4 +1,3 @@
-using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 
@@ -21,15 +20,7 @@ namespace IxsaLix.Tests
 			using (Disinfection window = Open(valve))
 			{
 				Assert.Equal("Read log", Ui.Get<Button>(window, "btnLog").Text);
-				Ui.Click(window, "btnArm_Click");
-				Ui.Get<Timer>(window, "timer1").Enabled = false;
-				for (int i = 0; i < 3; i++)
-				{
-					Ui.Click(window, "timer1_Tick");
-				}
-				Assert.Equal(Color.Green, Ui.Get<TextBox>(window, "txtLight").BackColor);
-				Ui.Click(window, "btnTrigger_Click");
-				Ui.Get<Timer>(window, "timer1").Enabled = false;
+				DisinfectionPanelTests.Disinfect(window);
 
 				int entries = 0;
 				Ui.Modal("DisinfectLog", delegate (Form log)
