@@ -277,6 +277,8 @@ namespace IxsaLix
 					}
 					lblLastDisinfection.Visible = true;
 					lblBy.Visible = true;
+					lblDisinfectedWhen.Visible = true;
+					lblDisinfector.Visible = true;
 					lblHint.Visible = false;
 					btnTrigger.Enabled = false;
 
@@ -395,7 +397,7 @@ namespace IxsaLix
 
 		private void mnuExit_Click(object sender, EventArgs e)
 		{
-			Application.Exit();
+			DialogResult = DialogResult.Abort;
 		}
 
 		private void mnuDisinfect_Click(object sender, EventArgs e)

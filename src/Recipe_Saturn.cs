@@ -1200,6 +1200,7 @@ namespace IxsaLix
                 comms.fetchData(READ_VALVE, 0);
                 valveData = Comms.volatileValveData;
                 valveInfo = Comms.permanentData;
+                serialNo = (valveInfo[0] << 24) + (valveInfo[1] << 16) + (valveInfo[2] << 8) + valveInfo[3];
                 showerData = Comms.shower;
                 bathData = Comms.bath;
                 disinfectionConfig = Comms.disinfectionConfig;
@@ -1326,9 +1327,9 @@ namespace IxsaLix
             disinfectionConfig[5] = (byte)nmrWarmupTime.Value;
 
             if (cboType.SelectedIndex == 1)
-                { Array.Copy(Exponential(), 0, disinfectionConfig, 11, noDataPoints);}
+                { Array.Copy(Exponential(), 0, disinfectionConfig, 8, noDataPoints);}
             else
-                { Array.Copy(Standard(), 0, disinfectionConfig, 11, noDataPoints); }
+                { Array.Copy(Standard(), 0, disinfectionConfig, 8, noDataPoints); }
 
             disinfectionConfig[1] = noDataPoints;
             // Same 1.1 scaling as the write path, so a loaded file is read back the same way as a
@@ -1706,8 +1707,12 @@ namespace IxsaLix
         {
             Disinfection disinfection = new Disinfection(userID);
             this.Visible = false;
-            disinfection.ShowDialog();
-            this.Visible = true;
+            // File > Exit in the Disinfection window ends the program from here, as this window's own
+            // File > Exit does.
+            if (disinfection.ShowDialog() == DialogResult.Abort)
+                Application.Exit();
+            else
+                this.Visible = true;
         }
 
         private void btnCalibrate_Click(object sender, System.EventArgs e)
@@ -2117,6 +2122,8 @@ namespace IxsaLix
 
                 lblLastDisinfection.Visible = true;
                 lblBy.Visible = true;
+                lblDisinfectedWhen.Visible = true;
+                lblDisinfector.Visible = true;
                 lblHint.Visible = false;
                 btnTrigger.Enabled = false;
                 // On the other model the label shows the date cached by the last trigger. It does

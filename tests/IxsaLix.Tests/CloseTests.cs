@@ -6,7 +6,7 @@ namespace IxsaLix.Tests
 {
 	public class CloseTests
 	{
-		const string RECENT_FILES = @"Software\Brivetia Jalbetor\Digital Programmer\Recent Files";
+		internal const string RECENT_FILES = @"Software\Brivetia Jalbetor\Digital Programmer\Recent Files";
 
 		[Fact]
 		public void ClosingTheWindowClearsTheRecentFiles()

@@ -33,6 +33,19 @@ namespace IxsaLix.Tests
 			Tick(form, 9);
 		}
 
+		/// <summary>
+		/// The last-disinfection labels show the date and engineer that the trigger gave the valve.
+		/// </summary>
+		internal static void AssertLastDisinfection(Form form, byte[] image)
+		{
+			DateTime date = Valve.Date(image, 136);
+			Assert.InRange((DateTime.Now - date).TotalMinutes, 0, 2);
+			Assert.True(Ui.Get<Label>(form, "lblDisinfectedWhen").Visible);
+			Assert.True(Ui.Get<Label>(form, "lblDisinfector").Visible);
+			Assert.Equal(date.ToShortDateString() + " at " + date.ToShortTimeString(), Ui.Get<Label>(form, "lblDisinfectedWhen").Text);
+			Assert.Equal("1234", Ui.Get<Label>(form, "lblDisinfector").Text);
+		}
+
 		[Fact]
 		public void ArmAndTriggerRecordADisinfection()
 		{
@@ -76,12 +89,15 @@ namespace IxsaLix.Tests
 			{
 				Disinfect(form);
 				object[] lines = null;
+				string serial = null;
 				Ui.Modal("DisinfectLog", delegate (Form log)
 				{
+					serial = Ui.Get<Label>(log, "lblSerial").Text;
 					lines = new object[Ui.Get<ListBox>(log, "lstLog").Items.Count];
 					Ui.Get<ListBox>(log, "lstLog").Items.CopyTo(lines, 0);
 					log.Close();
 				}, () => Ui.Click(form, "btnLog_Click"));
+				Assert.Equal("Serial no. 123456", serial);
 				Assert.Single(lines);
 				Assert.EndsWith(", Engineer 1234", (string)lines[0]);
 
@@ -97,13 +113,17 @@ namespace IxsaLix.Tests
 		{
 			byte[] image = Valve.Image();
 			image[2] = 2;
-			using (new Valve(image))
+			using (Valve valve = new Valve(image))
 			using (Recipe_Saturn form = Ui.Read())
 			{
 				Ui.Click(form, "btnLog_Click");
 				Assert.Equal("OK", Ui.Get<TextBox>(form, "txtSending").Text);
 				Assert.Equal("1234", Ui.Get<Label>(form, "lblDisinfector").Text);
 				Assert.Equal(new DateTime(2024, 6, 5, 9, 0, 0).ToShortDateString() + " at " + new DateTime(2024, 6, 5, 9, 0, 0).ToShortTimeString(), Ui.Get<Label>(form, "lblDisinfectedWhen").Text);
+
+				Disinfect(form);
+				Ui.Click(form, "btnLog_Click");
+				AssertLastDisinfection(form, valve.Read());
 
 				Ui.Get<TextBox>(form, "txtSending").Text = "";
 				Ui.Click(form, "btnClear_Click");

@@ -1,3 +1,4 @@
+using Microsoft.Win32;
 using System.Windows.Forms;
 using Xunit;
 
@@ -45,9 +46,11 @@ namespace IxsaLix.Tests
 			{
 				Assert.Equal("Cool down", Ui.Get<Button>(window, "btnLog").Text);
 				Assert.Equal("1234", Ui.Get<Label>(window, "lblDisinfector").Text);
+				DisinfectionPanelTests.Disinfect(window);
 
 				Ui.Click(window, "btnLog_Click");
 				Assert.Equal("OK", Ui.Get<TextBox>(window, "txtSending").Text);
+				DisinfectionPanelTests.AssertLastDisinfection(window, valve.Read());
 				Ui.Get<TextBox>(window, "txtSending").Text = "";
 				Ui.Click(window, "btnClear_Click");
 				Assert.Equal("OK", Ui.Get<TextBox>(window, "txtSending").Text);
@@ -69,11 +72,13 @@ namespace IxsaLix.Tests
 		[Fact]
 		public void FileExitEndsTheProgram()
 		{
-			Disinfection window = new Disinfection(1234);
-			window.Show();
-			Ui.Click(window, "mnuExit_Click");
+			Registry.CurrentUser.CreateSubKey(CloseTests.RECENT_FILES).SetValue("File1", "a.rcp");
+			Recipe_Saturn form = new Recipe_Saturn(1234, 0);
+			form.Show();
+			Ui.Modal("Disinfection", window => Ui.Click(window, "mnuExit_Click"), () => Ui.Click(form, "disinfectionToolStripMenuItem_Click"));
 			Application.DoEvents();
-			Assert.True(window.IsDisposed);
+			Assert.True(form.IsDisposed);
+			Assert.Empty(Registry.CurrentUser.OpenSubKey(CloseTests.RECENT_FILES).GetValueNames());
 		}
 	}
 }

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -19,9 +20,14 @@ namespace IxsaLix.Tests
 		{
 			using (Recipe_Saturn form = Ui.Read(new Valve()))
 			{
+				Array.Clear(Comms.disinfectionConfig, 8, Comms.disinfectionConfig.Length - 8);
 				Ui.Number(form, "nmrOutlet1Max").Value = 47;
 				Ui.Get<CheckBox>(form, "chkFlow").Checked = true;
 				Ui.Get<CheckBox>(form, "chkValveDutyFlush").Checked = false;
+				Ui.Get<ComboBox>(form, "cboType").SelectedIndex = 1;
+				Ui.Number(form, "nmrUpperTemp").Value = 70;
+				Ui.Number(form, "nmrLowerTemp").Value = 60;
+				decimal[] times = { Ui.Number(form, "nmrLowerTime").Value, Ui.Number(form, "nmrWarmupTime").Value, Ui.Number(form, "nmrMaxTime").Value };
 				Ui.File(path, "Save", () => Ui.Click(form, "mnuFileSave_Click"));
 
 				byte[] recipe = File.ReadAllBytes(path);
@@ -29,16 +35,22 @@ namespace IxsaLix.Tests
 				Assert.Equal(0x01, recipe[0]);
 				Assert.Equal(0x40, recipe[1] & 0x60);
 				Assert.Equal(470, (recipe[9 + 5] << 8) + recipe[9 + 6]);
-				Assert.Equal(0x80, recipe[38]);
+				Assert.Equal(0x81, recipe[38]);
 
 				Ui.Number(form, "nmrOutlet1Max").Value = 44;
 				Ui.Get<CheckBox>(form, "chkFlow").Checked = false;
 				Ui.Get<CheckBox>(form, "chkValveDutyFlush").Checked = true;
+				Ui.Get<ComboBox>(form, "cboType").SelectedIndex = 0;
+				Ui.Number(form, "nmrLowerTemp").Value = 65;
 				Ui.File(path, "Open", () => Ui.Click(form, "mnuFileOpen_Click"));
 
 				Assert.Equal(47m, Ui.Number(form, "nmrOutlet1Max").Value);
 				Assert.True(Ui.Get<CheckBox>(form, "chkFlow").Checked);
 				Assert.False(Ui.Get<CheckBox>(form, "chkValveDutyFlush").Checked);
+				Assert.Equal(1, Ui.Get<ComboBox>(form, "cboType").SelectedIndex);
+				Assert.Equal(60m, Ui.Number(form, "nmrLowerTemp").Value);
+				Assert.Equal(70m, Ui.Number(form, "nmrUpperTemp").Value);
+				Assert.Equal(times, new[] { Ui.Number(form, "nmrLowerTime").Value, Ui.Number(form, "nmrWarmupTime").Value, Ui.Number(form, "nmrMaxTime").Value });
 				Assert.Equal("Recipe - " + path, form.Text);
 			}
 		}
