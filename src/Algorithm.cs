@@ -51,6 +51,7 @@ namespace IxsaLix
 				// The calibration number is the first byte of the block. A byte always fits the 0
 				// to 255 range of the control.
 				nmrSlotStart.Value = Convert.ToDecimal(CalNumber[0]);
+				dirtyData = false;
 				this.txtSending.Text = "OK";
 			}
 		}

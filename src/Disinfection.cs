@@ -190,19 +190,19 @@ namespace IxsaLix
 				txtSending.Text = LocRM.GetString("strTriggering");
 				data[0] = 0x08; data[1] = 0xf1; data[2] = 0x00;
 				// The four-byte compact time goes to bytes 3 to 6 and the user ID, big-endian, to
-				// bytes 7 and 8. Both are also cached in Comms so writeDisinfectData shows this
-				// run.
+				// bytes 7 and 8. Once the valve takes them, both are also cached in Comms so
+				// writeDisinfectData shows this run.
 				txtData = Utility.compactTime();
 				Array.Copy(txtData, 0, data, 3, 4);
-				Array.Copy(txtData, 0, Comms.disinfectDate, 0, 4);
 				data[7] = (byte)(userID>>8);
 				data[8] = (byte)(userID & 0xff);
-				Array.Copy(data, 7, Comms.disinfectID, 0, 2);
 
 				Comms comms = new Comms();
 
 				if (comms.sendData(data))
 				{
+					Array.Copy(txtData, 0, Comms.disinfectDate, 0, 4);
+					Array.Copy(data, 7, Comms.disinfectID, 0, 2);
 					txtLight.BackColor = Color.Red;
 					timer1.Enabled = true;
 					txtTimer.Visible = true;
@@ -220,15 +220,14 @@ namespace IxsaLix
 					}
 
 					lblHint.Visible = true;
-
+					txtSending.Text = "OK";
 				}
 				else
 				{
 					txtLight.BackColor = SystemColors.Window;
 					MessageBox.Show(LocRM.GetString("strDisinfectNotEnable"));
+					txtSending.Text = LocRM.GetString("strFail");
 				}
-
-				txtSending.Text = "OK";
 			}
 
 		}

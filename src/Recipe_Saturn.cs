@@ -340,8 +340,8 @@ namespace IxsaLix
             // then leaves that control at its previous value.
             try
             {
-                nmrWaitHours.Value = Convert.ToDecimal(waitTime % 24);
                 nmrWaitDays.Value = Convert.ToDecimal(waitTime / 24);
+                nmrWaitHours.Value = Convert.ToDecimal(waitTime % 24);
             }
             catch { }
             
@@ -512,7 +512,7 @@ namespace IxsaLix
 
             // Next the disinfection variables
             // First the expoential / standard
-            disinfectionType = disinfectionConfig[0];
+            disinfectionType = (byte)(disinfectionConfig[0] & 0x01);
 
             // Work out which type of disinfection it is
             if ((disinfectionConfig[0] & 0x01) == 0x01)
@@ -1167,7 +1167,6 @@ namespace IxsaLix
         /// </summary>
         private void btnRead_Click(object sender, System.EventArgs e)
         {
-            writing = false;
             int valveID;
             byte[] readData = new byte[40];
             
@@ -1182,6 +1181,7 @@ namespace IxsaLix
                 txtStatus.Text = LocRM.GetString("strFail");
                 return;
             }
+            writing = false;
 
             valveID = (readData[0] << 8) + readData[1];
 
@@ -1367,8 +1367,8 @@ namespace IxsaLix
                 path_save = ofd.FileName;
                 byte[] openFile = File.ReadAllBytes(path_save);
                 // Only files whose first byte is the 0x01 marker are loaded. The offsets mirror
-                // mnuFileSave_Click, and a shorter file makes Array.Copy throw.
-                if (openFile[0] == 0x01)
+                // mnuFileSave_Click, and a shorter file is refused as well.
+                if (openFile.Length >= 1 + 8 + 12 + 13 + 4 + 35 && openFile[0] == 0x01)
                 {
                     // First file's read in as a total, so we can 
                     Comms.totalData = openFile;
@@ -1377,6 +1377,10 @@ namespace IxsaLix
                     Array.Copy(openFile, 1 + 8 + 12, bathData, 0, OUTLET2_LENGTH);
                     Array.Copy(openFile, 1 + 8 + 12 + 13, interfaceData, 0, 4);
                     Array.Copy(openFile, 1 + 8 + 12 + 13 + 4, disinfectionConfig, 0, 35);
+                    // Loaded data did not come from a valve, so the usage log and disinfection
+                    // arming stay off until the next read.
+                    read = false;
+                    refreshScreen();
                 }
                 else
                 {
@@ -1384,10 +1388,6 @@ namespace IxsaLix
                 }
                 this.Text = "Recipe - " + path_save;
             }
-            // Loaded data did not come from a valve, so the usage log and disinfection arming stay
-            // off until the next read.
-            read = false;
-            refreshScreen();  
         }
         #endregion
 
@@ -1405,6 +1405,7 @@ namespace IxsaLix
                 {
                     HKCU.DeleteValue(valuenames[i], false);
                 }
+                HKCU.Close();
             }
 
             // Application.Exit raises this event again for each open window.
@@ -2041,17 +2042,17 @@ namespace IxsaLix
 
                 compactDate = Utility.compactTime();
                 Array.Copy(compactDate, 0, writeData, 3, 4);
-                // The trigger time and user are copied to Comms straight away, so
-                // writeDisinfectData can show them without reading the valve again.
-                Array.Copy(compactDate, 0, Comms.disinfectDate, 0, 4);
 
                 writeData[7] = (byte)(userID >> 8);
                 writeData[8] = (byte)(userID & 0xFF);
-                Array.Copy(writeData, 7, Comms.disinfectID, 0, 2);
 
                 Comms comms = new Comms();
                 if (comms.sendData(writeData))
                 {
+                    // The trigger time and user are copied to Comms once the valve takes them, so
+                    // writeDisinfectData can show them without reading the valve again.
+                    Array.Copy(compactDate, 0, Comms.disinfectDate, 0, 4);
+                    Array.Copy(writeData, 7, Comms.disinfectID, 0, 2);
                     armTime = false;
 
                     txtLight.BackColor = Color.Red;
@@ -2068,13 +2069,14 @@ namespace IxsaLix
                     { lblHint.Text = LocRM.GetString("strWarnText"); }
                     else { lblHint.Text = LocRM.GetString("strWarnTextTitan"); }
                     lblHint.Visible = true;
+                    txtSending.Text = "OK";
                 }
                 else
                 {
                     txtLight.BackColor = System.Drawing.SystemColors.Window;
                     MessageBox.Show(LocRM.GetString("strDisinfectNotEnable"));
+                    txtSending.Text = LocRM.GetString("strFail");
                 }
-                txtSending.Text = "OK";
             }  
         }
 

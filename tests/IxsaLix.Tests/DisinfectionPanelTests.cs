@@ -46,6 +46,21 @@ namespace IxsaLix.Tests
 			Assert.Equal("1234", Ui.Get<Label>(form, "lblDisinfector").Text);
 		}
 
+		/// <summary>
+		/// Arms a TITAN valve and aborts while the light is still green, so the valve refuses the
+		/// trigger; the log still shows the last disinfection that the valve holds.
+		/// </summary>
+		internal static void TriggerAfterAbort(Form form)
+		{
+			Ui.Click(form, "btnArm_Click");
+			Tick(form, 3);
+			Ui.Click(form, "btnClear_Click");
+			Assert.Equal("Disinfection is not enabled on this valve.", Ui.Answer(DialogResult.OK, () => Ui.Click(form, "btnTrigger_Click")));
+			Ui.Click(form, "btnLog_Click");
+			DateTime date = Valve.Date(Valve.Image(), 136);
+			Assert.Equal(date.ToShortDateString() + " at " + date.ToShortTimeString(), Ui.Get<Label>(form, "lblDisinfectedWhen").Text);
+		}
+
 		[Fact]
 		public void ArmAndTriggerRecordADisinfection()
 		{
@@ -116,6 +131,7 @@ namespace IxsaLix.Tests
 			using (Valve valve = new Valve(image))
 			using (Recipe_Saturn form = Ui.Read())
 			{
+				TriggerAfterAbort(form);
 				Ui.Click(form, "btnLog_Click");
 				Assert.Equal("OK", Ui.Get<TextBox>(form, "txtSending").Text);
 				Assert.Equal("1234", Ui.Get<Label>(form, "lblDisinfector").Text);

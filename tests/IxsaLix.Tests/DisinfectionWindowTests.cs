@@ -46,6 +46,7 @@ namespace IxsaLix.Tests
 			{
 				Assert.Equal("Cool down", Ui.Get<Button>(window, "btnLog").Text);
 				Assert.Equal("1234", Ui.Get<Label>(window, "lblDisinfector").Text);
+				DisinfectionPanelTests.TriggerAfterAbort(window);
 				DisinfectionPanelTests.Disinfect(window);
 
 				Ui.Click(window, "btnLog_Click");

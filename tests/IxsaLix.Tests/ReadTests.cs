@@ -32,6 +32,29 @@ namespace IxsaLix.Tests
 		}
 
 		[Fact]
+		public void ReadShowsAWaitOfWholeDaysAndKeepsAnExponentialCurveOnAFurtherRead()
+		{
+			byte[] image = Valve.Image();
+			image[5] = 1440 >> 8;
+			image[6] = 1440 & 0xff;
+			image[70] = 0x81;
+			image[73] = 70;
+			image[70 + 9] = image[70 + 8];
+			// As at the program's start, the window opens with no valve data and a wait of 0 days.
+			Comms.volatileValveData = new byte[10];
+			using (new Valve(image))
+			using (Recipe_Saturn form = Ui.Read())
+			{
+				Assert.Equal(1m, Ui.Number(form, "nmrWaitDays").Value);
+				Assert.Equal(0m, Ui.Number(form, "nmrWaitHours").Value);
+
+				Ui.Click(form, "btnRead_Click");
+				Ui.Number(form, "nmrLowerTemp").Value = 62;
+				Assert.Equal(70m, Ui.Number(form, "nmrUpperTemp").Value);
+			}
+		}
+
+		[Fact]
 		public void ReadShowsTheOutletPanelsOfBathAndBsmValves()
 		{
 			byte[] image = Valve.Image();

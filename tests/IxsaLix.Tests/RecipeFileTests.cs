@@ -80,13 +80,16 @@ namespace IxsaLix.Tests
 		[Fact]
 		public void OpenRefusesAFileWithoutTheMarker()
 		{
-			File.WriteAllBytes(path, new byte[90]);
 			using (Recipe_Saturn form = Ui.Read(new Valve()))
 			{
-				string message = Ui.Answer(DialogResult.OK, () => Ui.File(path, "Open", () => Ui.Click(form, "mnuFileOpen_Click")));
+				foreach (byte[] recipe in new[] { new byte[90], new byte[0], new byte[] { 0x01, 0x60 } })
+				{
+					File.WriteAllBytes(path, recipe);
+					string message = Ui.Answer(DialogResult.OK, () => Ui.File(path, "Open", () => Ui.Click(form, "mnuFileOpen_Click")));
 
-				Assert.Equal("This File is not for IxsaLix!", message);
-				Assert.Equal(46m, Ui.Number(form, "nmrOutlet1Max").Value);
+					Assert.Equal("This File is not for IxsaLix!", message);
+					Assert.Equal(46m, Ui.Number(form, "nmrOutlet1Max").Value);
+				}
 			}
 		}
 	}
