@@ -28,9 +28,9 @@ namespace IxsaLix
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.nmrSlotStart = new System.Windows.Forms.NumericUpDown();
+			this.nmrCalibration = new System.Windows.Forms.NumericUpDown();
 			this.lblCalibrationNo = new System.Windows.Forms.Label();
-			((System.ComponentModel.ISupportInitialize)(this.nmrSlotStart)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.nmrCalibration)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// btnRead
@@ -41,18 +41,18 @@ namespace IxsaLix
 			// 
 			this.btnWrite.Click += new System.EventHandler(this.btnWrite_Click_1);
 			// 
-			// nmrSlotStart
+			// nmrCalibration
 			// 
-			this.nmrSlotStart.Location = new System.Drawing.Point(167, 194);
-			this.nmrSlotStart.Maximum = new decimal(new int[] {
+			this.nmrCalibration.Location = new System.Drawing.Point(167, 194);
+			this.nmrCalibration.Maximum = new decimal(new int[] {
             255,
             0,
             0,
             0});
-			this.nmrSlotStart.Name = "nmrSlotStart";
-			this.nmrSlotStart.Size = new System.Drawing.Size(68, 20);
-			this.nmrSlotStart.TabIndex = 5;
-			this.nmrSlotStart.ValueChanged += new System.EventHandler(this.nmrSlotStart_ValueChanged);
+			this.nmrCalibration.Name = "nmrCalibration";
+			this.nmrCalibration.Size = new System.Drawing.Size(68, 20);
+			this.nmrCalibration.TabIndex = 5;
+			this.nmrCalibration.ValueChanged += new System.EventHandler(this.nmrCalibration_ValueChanged);
 			// 
 			// lblCalibrationNo
 			// 
@@ -70,16 +70,16 @@ namespace IxsaLix
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(292, 355);
 			this.Controls.Add(this.lblCalibrationNo);
-			this.Controls.Add(this.nmrSlotStart);
+			this.Controls.Add(this.nmrCalibration);
 			this.Name = "Algorithm";
 			this.Text = "Algorithm";
 			this.Controls.SetChildIndex(this.txtSending, 0);
-			this.Controls.SetChildIndex(this.nmrSlotStart, 0);
+			this.Controls.SetChildIndex(this.nmrCalibration, 0);
 			this.Controls.SetChildIndex(this.btnRead, 0);
 			this.Controls.SetChildIndex(this.btnWrite, 0);
 			this.Controls.SetChildIndex(this.lblHeading, 0);
 			this.Controls.SetChildIndex(this.lblCalibrationNo, 0);
-			((System.ComponentModel.ISupportInitialize)(this.nmrSlotStart)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.nmrCalibration)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 
@@ -87,7 +87,7 @@ namespace IxsaLix
 
 		#endregion
 
-		private System.Windows.Forms.NumericUpDown nmrSlotStart;
+		private System.Windows.Forms.NumericUpDown nmrCalibration;
 		private System.Windows.Forms.Label lblCalibrationNo;
 	}
 }

@@ -12,7 +12,7 @@ namespace IxsaLix
 		/// <summary>
 		/// Value of Comms.valveModel that needs the write guard below.
 		/// </summary>
-		const byte TITAN = (byte)2;
+		const byte TITAN = 2;
 		private byte[] CalNumber;
 
 		private ResourceManager LocRM = new System.Resources.ResourceManager("IxsaLix.WinFormStrings", typeof(Algorithm).Assembly);
@@ -28,7 +28,7 @@ namespace IxsaLix
 			btnWrite.Text = LocRM.GetString("strWrite");
 
 			// Setting Value raises ValueChanged, so dirtyData is cleared only after it.
-			nmrSlotStart.Value = Convert.ToDecimal(Comms.calibration);
+			nmrCalibration.Value = Convert.ToDecimal(Comms.calibration);
 			dirtyData = false;
 
 			this.Text = Comms.strLocation;
@@ -50,7 +50,7 @@ namespace IxsaLix
 			{
 				// The calibration number is the first byte of the block. A byte always fits the 0
 				// to 255 range of the control.
-				nmrSlotStart.Value = Convert.ToDecimal(CalNumber[0]);
+				nmrCalibration.Value = Convert.ToDecimal(CalNumber[0]);
 				dirtyData = false;
 				this.txtSending.Text = "OK";
 			}
@@ -67,15 +67,15 @@ namespace IxsaLix
 			else
 			{
 
-				DialogResult result = MessageBox.Show(LocRM.GetString("strCalMess") + nmrSlotStart.Value + LocRM.GetString("strCalMess2"), LocRM.GetString("strCalTitle"), MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+				DialogResult result = MessageBox.Show(LocRM.GetString("strCalMess") + nmrCalibration.Value + LocRM.GetString("strCalMess2"), LocRM.GetString("strCalTitle"), MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 				if (result == DialogResult.OK)
 				{
 					txtSending.Text = LocRM.GetString("strWriting");
 					byte[] data = new byte[40];
 					// Byte 3 carries the calibration number. Convert.ToByte cannot overflow
 					// because the control's Maximum is 255.
-					data[0] = 0x00; data[1] = 0x95; data[2] = (byte)0x01;
-					data[3] = (Convert.ToByte(nmrSlotStart.Value));
+					data[0] = 0x00; data[1] = (byte)Commands.SET_CALIBRATION; data[2] = 0x01;
+					data[3] = Convert.ToByte(nmrCalibration.Value);
 
 					Comms comms = new Comms();
 					if (comms.sendData(data))
@@ -94,7 +94,7 @@ namespace IxsaLix
 			}
 		}
 
-		private void nmrSlotStart_ValueChanged(object sender, EventArgs e)
+		private void nmrCalibration_ValueChanged(object sender, EventArgs e)
 		{
 			// Marks an edit that has not been written to the valve.
 			dirtyData = true;

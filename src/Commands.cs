@@ -1,8 +1,7 @@
 namespace IxsaLix
 {
 	/// <summary>
-	/// The command byte ([1]) of a frame to the valve. The fixed values are the bytes that
-	/// Disinfection and Algorithm send for the same commands.
+	/// The command byte of a frame to the valve: byte [1], or byte [0] for the log fetch.
 	/// </summary>
 	public enum Commands : byte
 	{

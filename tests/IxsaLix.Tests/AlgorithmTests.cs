@@ -12,7 +12,7 @@ namespace IxsaLix.Tests
 			using (Algorithm window = new Algorithm())
 			{
 				Ui.Click(window, "btnRead_Click");
-				Assert.Equal(42m, Ui.Number(window, "nmrSlotStart").Value);
+				Assert.Equal(42m, Ui.Number(window, "nmrCalibration").Value);
 				Assert.Equal("OK", Ui.Get<TextBox>(window, "txtSending").Text);
 			}
 			using (Algorithm window = new Algorithm())
@@ -28,7 +28,7 @@ namespace IxsaLix.Tests
 			using (Valve valve = new Valve())
 			using (Algorithm window = new Algorithm())
 			{
-				Ui.Number(window, "nmrSlotStart").Value = 99;
+				Ui.Number(window, "nmrCalibration").Value = 99;
 				Ui.Answer(DialogResult.Cancel, () => Ui.Click(window, "btnWrite_Click_1"));
 				Assert.Equal(42, valve.Read()[129]);
 
@@ -48,7 +48,7 @@ namespace IxsaLix.Tests
 			using (Algorithm window = new Algorithm())
 			{
 				valve.Read();
-				Ui.Number(window, "nmrSlotStart").Value = 99;
+				Ui.Number(window, "nmrCalibration").Value = 99;
 				Assert.Equal("The valve is busy with a big write. Try again when it has finished.", Ui.Answer(DialogResult.OK, () => Ui.Click(window, "btnWrite_Click_1")));
 				Assert.Equal(42, valve.Read()[129]);
 			}
