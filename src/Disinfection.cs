@@ -121,7 +121,7 @@ namespace IxsaLix
 
 				txtSending.Text = LocRM.GetString("strArming");
 				byte[] data = new byte[40];
-				data[0] = 0x00; data[1] = 0xf0; data[2] = 0x00;
+				data[0] = 0x00; data[1] = (byte)Commands.DISINFECT_FLAG; data[2] = 0x00;
 				Comms comms = new Comms();
 
 				// The countdown starts only after the valve accepts the arm command.
@@ -181,19 +181,19 @@ namespace IxsaLix
 			if (txtLight.BackColor == Color.Green)
 			{
 				byte[] data = new byte[40];
-				byte[] txtData = new byte[4];
+				byte[] compactDate;
 				if (Comms.valveModel == 1)
 				{
 					btnLog.Enabled = false;
 					btnClear.Enabled = false;
 				}
 				txtSending.Text = LocRM.GetString("strTriggering");
-				data[0] = 0x08; data[1] = 0xf1; data[2] = 0x00;
+				data[0] = 0x08; data[1] = (byte)Commands.TRIGGER; data[2] = 0x00;
 				// The four-byte compact time goes to bytes 3 to 6 and the user ID, big-endian, to
 				// bytes 7 and 8. Once the valve takes them, both are also cached in Comms so
 				// writeDisinfectData shows this run.
-				txtData = Utility.compactTime();
-				Array.Copy(txtData, 0, data, 3, 4);
+				compactDate = Utility.compactTime();
+				Array.Copy(compactDate, 0, data, 3, 4);
 				data[7] = (byte)(userID>>8);
 				data[8] = (byte)(userID & 0xff);
 
@@ -201,7 +201,7 @@ namespace IxsaLix
 
 				if (comms.sendData(data))
 				{
-					Array.Copy(txtData, 0, Comms.disinfectDate, 0, 4);
+					Array.Copy(compactDate, 0, Comms.disinfectDate, 0, 4);
 					Array.Copy(data, 7, Comms.disinfectID, 0, 2);
 					txtLight.BackColor = Color.Red;
 					timer1.Enabled = true;
@@ -236,14 +236,12 @@ namespace IxsaLix
 		{
 			Comms comms = new Comms();
 			byte[] rxData;
-			DisinfectLog TitanDisinfectLog;
+			DisinfectLog disinfectLog;
 
 			if (Comms.valveModel == 1)
 			{
-				rxData = new byte[120];
-
 				txtSending.Text = LocRM.GetString("strReading");
-				rxData = comms.fetchData(0x07, 73);
+				rxData = comms.fetchData((byte)Commands.READ_DISINFECTION_LOG, 73);
 				// A zero first byte from fetchData is treated as a failed read.
 				if (rxData[0] == 0)
 				{
@@ -252,18 +250,18 @@ namespace IxsaLix
 				else
 				{
 					txtSending.Text = "OK";
-					TitanDisinfectLog = new DisinfectLog(rxData, serialNo);
-					TitanDisinfectLog.ShowDialog();
+					disinfectLog = new DisinfectLog(rxData, serialNo);
+					disinfectLog.ShowDialog();
 				}
 			}
 			else
 			{
-				// Other models send command 0xf5 and then show the last disinfection details
+				// Other models send READ_LAST_DISINFECTION and then show the last disinfection details
 				// again.
 				byte[] data;
 
 					data = new byte[40];
-					data[0] = 0x00; data[1] = 0xf5; data[2] = 0x00;
+					data[0] = 0x00; data[1] = (byte)Commands.READ_LAST_DISINFECTION; data[2] = 0x00;
 
 					if (comms.sendData(data))
 					{
@@ -296,7 +294,7 @@ namespace IxsaLix
 			{
 				txtSending.Text = LocRM.GetString("strClearing");
 				data = new byte[40];
-				data[0] = 0x00; data[1] = 0xcb; data[2] = 0x00;
+				data[0] = 0x00; data[1] = (byte)Commands.CLEAR_DISINFECTION_LOG; data[2] = 0x00;
 				if (comms.sendData(data))
 				{
 					txtSending.Text = "OK";
@@ -309,7 +307,7 @@ namespace IxsaLix
 			else
 			{
 				data = new byte[40];
-				data[0] = 0x00; data[1] = 0xf2; data[2] = 0x00;
+				data[0] = 0x00; data[1] = (byte)Commands.CLEAR_DISINFECTION_STATUS; data[2] = 0x00;
 				if (comms.sendData(data))
 				{
 					txtSending.Text = "OK";
@@ -358,7 +356,7 @@ namespace IxsaLix
 			int min;
 
 			int mins;
-			int serial;
+			int disinfector;
 
 			yr = Comms.disinfectDate[0] + 2000;
 			day = Comms.disinfectDate[1];
@@ -383,8 +381,8 @@ namespace IxsaLix
 				string dateStr = date.ToShortDateString();
 				string timeStr = date.ToShortTimeString();
 				// Disinfector ID is big-endian, matching bytes 7 and 8 of the trigger command.
-				serial = (Comms.disinfectID[0] << 8) + Comms.disinfectID[1];
-				lblDisinfector.Text = serial.ToString();
+				disinfector = (Comms.disinfectID[0] << 8) + Comms.disinfectID[1];
+				lblDisinfector.Text = disinfector.ToString();
 
 				lblDisinfectedWhen.Text = dateStr + LocRM.GetString("strAt") + timeStr ;
 			}
