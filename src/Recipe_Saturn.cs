@@ -371,8 +371,8 @@ namespace IxsaLix
 
             // The shower default's limits are reset to the full 30..50 span first. The Max/Min
             // handlers may have narrowed them, which would reject a valid stored default.
-            nmrOutlet1Default.Maximum = new decimal(50);
-            nmrOutlet1Default.Minimum = new decimal(30);
+            nmrOutlet1Default.Maximum = MAX_TEMP;
+            nmrOutlet1Default.Minimum = MIN_TEMP;
 
             // Shower record layout: max at bytes 5..6, min at 7..8, default at 9..10, flags at
             // byte 1, full-cold at byte 11.
@@ -447,8 +447,8 @@ namespace IxsaLix
             try
             {
 
-                nmrOutlet2Default.Maximum = new decimal(50);
-                nmrOutlet2Default.Minimum = new decimal(30);
+                nmrOutlet2Default.Maximum = MAX_TEMP;
+                nmrOutlet2Default.Minimum = MIN_TEMP;
 
                 // Bath record layout: max at bytes 2..3, min at 4..5, default at 6..7, flags at
                 // byte 1, full-cold at byte 12. It is one byte longer than the shower record.
@@ -602,16 +602,16 @@ namespace IxsaLix
                 // Then the manufacture date
                 // First breakdown the date
                 int yy = valveInfo[4] + 2000;
-                int mm = valveInfo[5];
-                int dd = (int)valveInfo[6] >> 4;
-                int waitHours = ((valveInfo[6] & 0x0F) << 8) + valveInfo[7];
-				int hh = waitHours / 60;
-                int min = waitHours % 60;
+                int dd = valveInfo[5];
+                int mm = valveInfo[6] >> 4;
+                int mins = ((valveInfo[6] & 0x0F) << 8) + valveInfo[7];
+				int hh = mins / 60;
+                int min = mins % 60;
             
 				try
 				{
                     // first check its real
-                    date = new DateTime(yy, dd, mm, hh, min, 0);
+                    date = new DateTime(yy, mm, dd, hh, min, 0);
 				}
 				catch { realDate = false; }
 
@@ -657,17 +657,17 @@ namespace IxsaLix
 
                 // first the service date
                 yy = Comms.serviceDate[0] + 2000;
-                mm = Comms.serviceDate[1];
-                dd = (int)Comms.serviceDate[2] >> 4;
-                waitHours = ((Comms.serviceDate[2] & 0x0F) << 8) + Comms.serviceDate[3];
-                hh = waitHours / 60;
-                min = waitHours % 60;
+                dd = Comms.serviceDate[1];
+                mm = Comms.serviceDate[2] >> 4;
+                mins = ((Comms.serviceDate[2] & 0x0F) << 8) + Comms.serviceDate[3];
+                hh = mins / 60;
+                min = mins % 60;
                 realDate = true;
 
                 try
                 {
                     // first check its real
-                    date = new DateTime(yy, dd, mm, hh, min, 0);
+                    date = new DateTime(yy, mm, dd, hh, min, 0);
                 }
                 catch { realDate = false; }
 
@@ -695,17 +695,17 @@ namespace IxsaLix
                 // Then the commission date
                 // First breakdown the date
                 yy = commissionData[0] + 2000;
-                mm = commissionData[1];
-                dd = (int)commissionData[2] >> 4;
-                waitHours = ((commissionData[2] & 0x0F) << 8) + commissionData[3];
-                hh = waitHours / 60;
-                min = waitHours % 60;
+                dd = commissionData[1];
+                mm = commissionData[2] >> 4;
+                mins = ((commissionData[2] & 0x0F) << 8) + commissionData[3];
+                hh = mins / 60;
+                min = mins % 60;
                 realDate = true;
 
                 try
                 {
                     // first check its real
-                    date = new DateTime(yy, dd, mm, hh, min, 0);
+                    date = new DateTime(yy, mm, dd, hh, min, 0);
                 }
                 catch { realDate = false; }
 
@@ -798,7 +798,7 @@ namespace IxsaLix
             byte[] timeArray = new byte[noDataPoints];
 
             // Example: lower time 5, span 10 gives 500 * 5 / 2^2 = 625.
-            target = (int)(500 * ((double)nmrLowerTime.Value / Math.Pow(2, (1.0 / 5.0) * ((double)tempUpper - (double)tempLower))));
+            target = (int)(500 * ((double)nmrLowerTime.Value / Math.Pow(2, (1.0 / 5.0) * (tempUpper - tempLower))));
 
             for (int i = 0; i < noDataPoints; i++)
             {
@@ -833,7 +833,7 @@ namespace IxsaLix
         {
             // The buffer is reused for each record below. Fields not rewritten keep bytes from the
             // previous reply or record.
-            byte[] writeData = new byte[40];
+            byte[] writeData;
 
             // Nothing is sent unless a control has changed since the last read or write.
             if (dirtyDataDisinfect || dirtyDataFlow || dirtyDataOutlet1 || dirtyDataOutlet2 || dirtyDataValve)
@@ -941,20 +941,20 @@ namespace IxsaLix
                             writeData[0] = 0x03;
                             writeData[1] = (byte)Commands.WRITE_SHOWER_OUTLET;
                             writeData[2] = 0x0B;
-                            writeData[3] = 2;
+                            writeData[3] = SHOWER;
                             writeData[4] = 1;
-                            writeData[5] = 0x1F;
-                            writeData[6] = 1;
-                            writeData[7] = 3;
+                            writeData[5] = ALL_OUTLETS;
+                            writeData[6] = BODY_JETS;
+                            writeData[7] = FLOW;
 
                             if (chkDutyFlush.Checked)
                             { writeData[4] |= 0x20; }
                             if (chkDisinfect.Checked)
                             { writeData[4] |= 0x40; }
 
-                            Array.Copy(Utility.formatTempFC_Sense(nmrOutlet1Max.Value, tempScale), 0, writeData, 8, 2);
-                            Array.Copy(Utility.formatTempFC_Sense(nmrOutlet1Min.Value, tempScale), 0, writeData, 10, 2);
-                            Array.Copy(Utility.formatTempFC_Sense(nmrOutlet1Default.Value, tempScale), 0, writeData, 12, 2);
+                            Array.Copy(Utility.formatTempFC(nmrOutlet1Max.Value, tempScale), 0, writeData, 8, 2);
+                            Array.Copy(Utility.formatTempFC(nmrOutlet1Min.Value, tempScale), 0, writeData, 10, 2);
+                            Array.Copy(Utility.formatTempFC(nmrOutlet1Default.Value, tempScale), 0, writeData, 12, 2);
                             
                             if (chkFullCold.Checked)
                             { writeData[14] = 1; }
@@ -992,7 +992,7 @@ namespace IxsaLix
                         writeData[0] = 4;
                         writeData[1] = (byte)Commands.WRITE_BATH_OUTLET;
                         writeData[2] = 0x0C;
-                        writeData[3] = 1;
+                        writeData[3] = BATH;
                         writeData[4] = 1;
 
                         if (chkDutyFlush2.Checked)
@@ -1000,9 +1000,9 @@ namespace IxsaLix
                         if (chkDisinfect2.Checked)
                         { writeData[4] |= 0x40; }
 
-                        Array.Copy(Utility.formatTempFC_Sense(nmrOutlet2Max.Value, tempScale), 0, writeData, 5, 2);
-                        Array.Copy(Utility.formatTempFC_Sense(nmrOutlet2Min.Value, tempScale), 0, writeData, 7, 2);
-                        Array.Copy(Utility.formatTempFC_Sense(nmrOutlet2Default.Value, tempScale), 0, writeData, 9, 2);
+                        Array.Copy(Utility.formatTempFC(nmrOutlet2Max.Value, tempScale), 0, writeData, 5, 2);
+                        Array.Copy(Utility.formatTempFC(nmrOutlet2Min.Value, tempScale), 0, writeData, 7, 2);
+                        Array.Copy(Utility.formatTempFC(nmrOutlet2Default.Value, tempScale), 0, writeData, 9, 2);
 
                         writeData[11] = 0;
                         writeData[12] = 0;
@@ -1168,7 +1168,7 @@ namespace IxsaLix
         private void btnRead_Click(object sender, System.EventArgs e)
         {
             int valveID;
-            byte[] readData = new byte[40];
+            byte[] readData;
             
             Comms comms = new Comms();
             txtStatus.Text = LocRM.GetString("strCheckingValve");
@@ -1251,13 +1251,13 @@ namespace IxsaLix
 
             Array.Copy(Utility.formatInt(((nmrWaitDays.Value * 24) + nmrWaitHours.Value) * 60), 0, valveData, 2, 2);
             Array.Copy(Utility.formatInt(nmrFlushTime.Value), 0, valveData, 4, 2);
-            Array.Copy(Utility.formatTempFC_Sense(nmrFlushTemp.Value, tempScale), 0, valveData, 6, 2);
-            Array.Copy(Utility.formatTempFC_Sense(80, tempScale), 0, valveData, 8, 2);
+            Array.Copy(Utility.formatTempFC(nmrFlushTemp.Value, tempScale), 0, valveData, 6, 2);
+            Array.Copy(Utility.formatTempFC(80, tempScale), 0, valveData, 8, 2);
 
             Array.Copy(valveData, 0, writeData, 1, 8);
 
             // Shower Outlet 
-            showerData[0] = 2;
+            showerData[0] = SHOWER;
             showerData[1] = 0;
             if (chkDutyFlush.Checked)
             { showerData[1] += 0x20; }
@@ -1268,9 +1268,9 @@ namespace IxsaLix
             showerData[3] = 0;
             showerData[4] = 0;
 
-            Array.Copy(Utility.formatTempFC_Sense(nmrOutlet1Max.Value, tempScale), 0, showerData, 5, 2);
-            Array.Copy(Utility.formatTempFC_Sense(nmrOutlet1Min.Value, tempScale), 0, showerData, 7, 2);
-            Array.Copy(Utility.formatTempFC_Sense(nmrOutlet1Default.Value, tempScale), 0, showerData, 9, 2);
+            Array.Copy(Utility.formatTempFC(nmrOutlet1Max.Value, tempScale), 0, showerData, 5, 2);
+            Array.Copy(Utility.formatTempFC(nmrOutlet1Min.Value, tempScale), 0, showerData, 7, 2);
+            Array.Copy(Utility.formatTempFC(nmrOutlet1Default.Value, tempScale), 0, showerData, 9, 2);
 
             if (chkFullCold.Checked)
             { showerData[11] = 1; }
@@ -1281,16 +1281,16 @@ namespace IxsaLix
             Array.Copy(showerData, 0, writeData, 9, OUTLET1_LENGTH);
 
             // Bath Outlet
-            bathData[0] = 1;
+            bathData[0] = BATH;
             bathData[1] = 0;
             if (chkDutyFlush2.Checked)
             { bathData[1] += 0x20; }
             if (chkDisinfect2.Checked)
             { bathData[1] += 0x40; }
 
-            Array.Copy(Utility.formatTempFC_Sense(nmrOutlet2Max.Value, tempScale), 0, bathData, 2, 2);
-            Array.Copy(Utility.formatTempFC_Sense(nmrOutlet2Min.Value, tempScale), 0, bathData, 4, 2);
-            Array.Copy(Utility.formatTempFC_Sense(nmrOutlet2Default.Value, tempScale), 0, bathData, 6, 2);
+            Array.Copy(Utility.formatTempFC(nmrOutlet2Max.Value, tempScale), 0, bathData, 2, 2);
+            Array.Copy(Utility.formatTempFC(nmrOutlet2Min.Value, tempScale), 0, bathData, 4, 2);
+            Array.Copy(Utility.formatTempFC(nmrOutlet2Default.Value, tempScale), 0, bathData, 6, 2);
             
             bathData[8] = 0;
             bathData[9] = 0;
@@ -1574,7 +1574,7 @@ namespace IxsaLix
                 return;
             }
             byte[] writeData = new byte[40];
-            byte[] compactDate = new byte[4];
+            byte[] compactDate;
             char[] delimiters = new char[] { '/', ':', '.', '-' };
             string datestring;
 
@@ -1857,10 +1857,9 @@ namespace IxsaLix
         /// </summary>
         private void doErrorCode() // Could be more specific with Shower / Bath error codes. May to change only if required in the future
         {
-            int errorcode = valveErrorCode;
             lblErrorReason.Visible = true;
 
-            switch (errorcode)
+            switch (valveErrorCode)
             {
                 case 0:
                     lblErrorReason.Text = "The Valve has an Error. " + LocRM.GetString("strError0");
@@ -1919,7 +1918,7 @@ namespace IxsaLix
 
         private void btnArm_Click(object sender, EventArgs e)
         {
-            byte[] writeData = new byte[40];
+            byte[] writeData;
             Comms comms = new Comms();
 
             // Check the VALVIVEL is valid
@@ -2027,7 +2026,7 @@ namespace IxsaLix
             if (txtLight.BackColor == System.Drawing.Color.Green)
             {
                 byte[] writeData = new byte[40];
-                byte[] compactDate = new byte[4];
+                byte[] compactDate;
 
                 if (Comms.valveModel == SATURN)
                 {
@@ -2086,7 +2085,7 @@ namespace IxsaLix
 
             if (Comms.valveModel == SATURN)
             {
-                byte[] readLog = new byte[120];
+                byte[] readLog;
                 txtSending.Text = LocRM.GetString("strReading");
                 // On this valve model the log is fetched as 73 bytes. A zero first byte is taken
                 // as a failed read.
@@ -2109,9 +2108,8 @@ namespace IxsaLix
                 readLog[0] = 0x00;
                 readLog[1] = (byte)Commands.READ_LAST_DISINFECTION;
                 readLog[2] = 0x00;
-                bool allGone = comms.sendData(readLog);
 
-                if (allGone)
+                if (comms.sendData(readLog))
                 {
                     txtSending.Text = "OK";
                    
@@ -2162,9 +2160,8 @@ namespace IxsaLix
                 writeData[0] = 0x00;
                 writeData[1] = (byte)Commands.CLEAR_DISINFECTION_STATUS;
                 writeData[2] = 0x00;
-                bool allGone = comms.sendData(writeData);
 
-                if (allGone)
+                if (comms.sendData(writeData))
                 {
                     txtSending.Text = "OK";
                 }
@@ -2204,17 +2201,17 @@ namespace IxsaLix
 
             // Next is the last disinfection date and time
             // First breakdown the date
-            int yyWait = Comms.disinfectDate[0] + 2000;
-            int mmWait = Comms.disinfectDate[1];
-            int dd = (int)Comms.disinfectDate[2] >> 4;
-            int waitInt = ((Comms.disinfectDate[2] & 0x0F) << 8) + Comms.disinfectDate[3];
-            int hh = waitInt / 60;
-            int min = waitInt % 60;
+            int yy = Comms.disinfectDate[0] + 2000;
+            int dd = Comms.disinfectDate[1];
+            int mm = Comms.disinfectDate[2] >> 4;
+            int mins = ((Comms.disinfectDate[2] & 0x0F) << 8) + Comms.disinfectDate[3];
+            int hh = mins / 60;
+            int min = mins % 60;
 
             try
             {
                 // first check its real
-                date = new DateTime(yyWait, dd, mmWait, hh, min, 0);
+                date = new DateTime(yy, mm, dd, hh, min, 0);
             }
             catch { realDate = false; }
 
@@ -2225,9 +2222,7 @@ namespace IxsaLix
                 string sDate = date.ToShortDateString();
                 string sTime = date.ToShortTimeString();
 
-                waitInt = (Comms.disinfectID[0] << 8) + Comms.disinfectID[1];
-
-                lblDisinfector.Text = waitInt.ToString();
+                lblDisinfector.Text = ((Comms.disinfectID[0] << 8) + Comms.disinfectID[1]).ToString();
                 lblDisinfectedWhen.Text = sDate + LocRM.GetString("strAt") + sTime;
             }
         }

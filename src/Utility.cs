@@ -58,10 +58,5 @@ namespace IxsaLix
 			}
 			return formatInt(Math.Round(value * 10));
 		}
-
-		public static byte[] formatTempFC_Sense(decimal value, bool fahrenheit)
-		{
-			return formatTempFC(value, fahrenheit);
-		}
 	}
 }
