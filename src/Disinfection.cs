@@ -256,8 +256,8 @@ namespace IxsaLix
 			}
 			else
 			{
-				// Other models send READ_LAST_DISINFECTION and then show the last disinfection details
-				// again.
+				// Other models send READ_LAST_DISINFECTION and then show the last disinfection
+				// details again.
 				byte[] data;
 
 					data = new byte[40];
